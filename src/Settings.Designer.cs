@@ -976,7 +976,7 @@ namespace DosiTermService
             this.lRelayAfterDeIssue.Name = "lRelayAfterDeIssue";
             this.lRelayAfterDeIssue.Size = new System.Drawing.Size(81, 13);
             this.lRelayAfterDeIssue.TabIndex = 20;
-            this.lRelayAfterDeIssue.Text = "RelayAfterIssue";
+            this.lRelayAfterDeIssue.Text = "RelayAfterDeIssue";
             // 
             // numericRelayAfterDeIssue
             // 

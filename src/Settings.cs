@@ -901,7 +901,7 @@ namespace DosiTermService
             };
             if (checkBoxPreview.Checked) tbPreview.Text = DictionaryToString(parameters);
             string answer = await SendRequestAsync(IP, parameters);
-            lvCMD.Items.Add("Relay: " + answer);
+            lvCMD.Items.Add("Status- Disable: " + answer);
         }
 
         private void bClear1_Click(object sender, EventArgs e)
@@ -1322,7 +1322,7 @@ namespace DosiTermService
             };
             if (checkBoxPreview.Checked) tbPreview.Text = DictionaryToString(parameters);
             string answer = await SendRequestAsync(IP, parameters);
-            lvCMD.Items.Add("Restart: " + answer);
+            lvCMD.Items.Add("Shutdown: " + answer);
         }
 
         private void button4_Click_1(object sender, EventArgs e)
