@@ -28,7 +28,7 @@ namespace DosiBase.Forms
             for (int i = 0; i < Columns.Length; i++)
             {
                 Label label = new Label { Text = Columns[i], AutoSize = true, Location = new System.Drawing.Point(12, 15 + i * 26) };
-                TextBox textBox = new TextBox { Name = "tb" + Columns[i], Location = new System.Drawing.Point(150, 12 + i * 26), Size = new System.Drawing.Size(150, 20) };
+                TextBox textBox = new TextBox { Name = "tb" + Columns[i], TabIndex = i, Location = new System.Drawing.Point(150, 12 + i * 26), Size = new System.Drawing.Size(150, 20) };
                 Controls.Add(label);
                 Controls.Add(textBox);
                 fields[Columns[i]] = textBox;

@@ -153,7 +153,7 @@ namespace DosiTermService.Tests
                 app.StartStandIn();
                 app.Call("bPCParameters_Click");
                 string status = App.Wait(() => app.Ui(() => app.Get<TextBox>("tbStatus").Text) is string text && text.Length > 0 ? text : null);
-                Assert.Matches(@"^/ free \d+ of \d+ bytes", status);
+                Assert.Matches(@"(?m)^/ free \d+ of [1-9]\d* bytes", status);
             }
         }
     }
