@@ -19,6 +19,7 @@ namespace DosiTermService.Tests
         public readonly Settings Window;
         static readonly BlockingCollection<Action> Starts = new BlockingCollection<Action>();
         readonly ManualResetEventSlim ended = new ManualResetEventSlim();
+        Process standIn;
 
         static App()
         {
@@ -26,7 +27,6 @@ namespace DosiTermService.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
         }
-        Process standIn;
 
         public App()
         {
@@ -129,7 +129,7 @@ namespace DosiTermService.Tests
             int port = FreePort();
             string tables = Path.Combine(Dir, "terminal");
             standIn = Process.Start(new ProcessStartInfo("mono", "TerminalStandIn.exe " + port + " \"" + tables + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
+            { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
             Wait(() => { using (var c = new TcpClient()) { c.Connect(IPAddress.Loopback, port); return true; } });
             Edit("bAddTerminal_Click", "Terminal", ("tbName", "Stand-in"), ("tbIPAddress", "127.0.0.1:" + port), ("tbLocation", "Lab"));
             Select("lvTerminals", "1");

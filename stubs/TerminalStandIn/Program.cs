@@ -42,7 +42,6 @@ namespace TerminalStandIn
                 catch (Exception ex)
                 {
                     answer = null;
-                    context.Response.StatusCode = 400;
                     Console.WriteLine("Error: " + ex.Message);
                 }
                 if (answer == null) context.Response.StatusCode = 400;
