@@ -27,7 +27,7 @@ namespace DosiTermService
         private Thread _listenerThread;
         private int TerminalIDSelected;
 
-        string[] state = Enumerable.Repeat("", 100).ToArray();
+        Dictionary<int, string> state = new Dictionary<int, string>();
 
         public Settings()
         {
@@ -86,7 +86,7 @@ namespace DosiTermService
                                 item.SubItems.Add(reader["Location"].ToString());
 
                                 int howMany = int.Parse(reader["TerminalId"].ToString());
-                                    item.SubItems.Add(state[howMany]);
+                                    item.SubItems.Add(state.ContainsKey(howMany) ? state[howMany] : "");
                               
                                 lvTerminals.Items.Add(item);
                             }
@@ -120,7 +120,7 @@ namespace DosiTermService
                                 item.SubItems.Add(reader["Name"].ToString());
                                 item.SubItems.Add(reader["Value"].ToString());
                                 int howMany = int.Parse(reader["RefID"].ToString());
-                                item.SubItems.Add(state[howMany]);
+                                item.SubItems.Add(state.ContainsKey(howMany) ? state[howMany] : "");
                                 lvConfig.Items.Add(item);
                             }
                         }
@@ -445,7 +445,12 @@ namespace DosiTermService
 
                 if (context != null)
                 {
-                    if (context.Request.RawUrl == "/favicon.ico") // Reject favicon for browser Get requests
+                    if (!IsTerminal(context.Request.RemoteEndPoint.Address.ToString())) // Answer only the terminals in tTerminals
+                    {
+                        context.Response.StatusCode = 403; // Forbidden
+                        context.Response.Close();
+                    }
+                    else if (context.Request.RawUrl == "/favicon.ico") // Reject favicon for browser Get requests
                     {
                         context.Response.StatusCode = 404; // Not Found (browsers will stop retrying)
                         context.Response.Close();
@@ -460,10 +465,12 @@ namespace DosiTermService
                             using (var reader = new StreamReader(context.Request.InputStream, context.Request.ContentEncoding))
                             {
                                 string body = await reader.ReadToEndAsync();
-                                var jsonData = Newtonsoft.Json.Linq.JObject.Parse(body);
+                                JObject jsonData = null;
+                                try { jsonData = Newtonsoft.Json.Linq.JObject.Parse(body); }
+                                catch (JsonReaderException) { } // answered as missing CMD or Data
                               
-                                cmd = jsonData["CMD"]?.ToString();
-                                data = jsonData["Data"]?.ToString();
+                                cmd = jsonData?["CMD"]?.ToString();
+                                data = jsonData?["Data"]?.ToString();
                             }
 
 
@@ -493,7 +500,7 @@ namespace DosiTermService
                             {    parsJson = JObject.Parse(data);                         }
                             catch (Exception ex)
                             {
-                                responseJson = "{ \"Err\": \"Invalid JSON in Data\", \"Message\": \"" + ex.Message + "\" }";
+                                responseJson = "{ \"Err\": \"Invalid JSON in Data\", \"Message\": " + JsonConvert.ToString(ex.Message) + " }";
                             }
                             
                             if (parsJson != null)
@@ -568,6 +575,21 @@ namespace DosiTermService
            
 
         }
+
+        // True when a terminal's IPAddress, with or without its port, is the given address
+        private bool IsTerminal(string address)
+        {
+            using (SQLiteConnection connectionDB = new SQLiteConnection(Program.connectionString))
+            {
+                connectionDB.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM tTerminals where IPAddress=@IP or IPAddress like @IP || ':%'", connectionDB))
+                {
+                    cmd.Parameters.AddWithValue("@IP", address);
+                    return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+                }
+            }
+        }
+
         private Dictionary<string, string> ParsePostData(string postData)
         {
             var result = new Dictionary<string, string>();
@@ -1014,7 +1036,7 @@ namespace DosiTermService
                     return System.IO.File.ReadAllText(openFileDialog.FileName);
                 }
             }
-            return string.Empty;
+            return null;
         }
 
         private void button9_Click(object sender, EventArgs e)
@@ -1025,9 +1047,8 @@ namespace DosiTermService
         private void bTasksLoad_Click(object sender, EventArgs e)
         {
             string fileContent = LoadStringFromFile();
-            if (fileContent != null)
+            if (fileContent != null && ImportFromJson(fileContent, "tThresholds"))
             {
-                ImportFromJson(fileContent, "tThresholds");
                 loadThresholds();
                 MessageBox.Show("Tasks restored"); 
             }
@@ -1054,10 +1075,17 @@ namespace DosiTermService
             ImportFromJson(responce, "tThresholds");
         }
 
-        private void ImportFromJson(string json, string Table)
+        // False, after a message, when the text is no table or its rows do not fit the table
+        private bool ImportFromJson(string json, string Table)
         {
             // Deserialize the JSON string into a list of dictionaries
-            var rows = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(json.Replace("+",""));
+            List<Dictionary<string, object>> rows;
+            try { rows = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(json.Replace("+","")); }
+            catch (JsonException ex)
+            {
+                MessageBox.Show("Error importing data into " + Table + ": " + ex.Message);
+                return false;
+            }
             string sqlDeleteData = "DELETE FROM " + Table;
             string tableInsertCode = GenerateInsertQuery(Table, rows);
             if(tableInsertCode != "0")
@@ -1093,12 +1121,12 @@ namespace DosiTermService
                         {
                             trans.Rollback();
                             MessageBox.Show("Error importing data into " + Table + ": " + ex.Message);
-                            throw new Exception("Error importing data into " + Table + ": " + ex.Message);
+                            return false;
                         }
                     }
                 }
             }
-            
+            return true;
                    
         }
 
@@ -1119,12 +1147,11 @@ namespace DosiTermService
         private void bConfigLaod_Click(object sender, EventArgs e)
         {
             string fileContent = LoadStringFromFile();
-                     if(fileContent != null)
+                     if(fileContent != null && ImportFromJson(fileContent, "tConfiguration"))
             {
-                ImportFromJson(fileContent, "tConfiguration");
                 loadConfig();
+                MessageBox.Show("Configuration restored");
             }
-            MessageBox.Show("Configuration restored");
         }
 
         private async void bDeleteData_Click(object sender, EventArgs e)
@@ -1158,7 +1185,14 @@ namespace DosiTermService
      
             if (checkBoxPreview.Checked) tbPreview.Text = DictionaryToString(parameters);
             string toReturn = await SendRequestAsync(IP, parameters);
-            var rows = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(toReturn.Replace("+", ""));
+            List<Dictionary<string, object>> rows = null;
+            try { rows = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(toReturn.Replace("+", "")); }
+            catch (JsonException) { }
+            if (rows == null) // the terminal's answer is an error text, not its table
+            {
+                MessageBox.Show(toReturn);
+                return;
+            }
 
 
             foreach (ListViewItem item in lvConfig.Items)
@@ -1335,7 +1369,8 @@ namespace DosiTermService
                 using (SQLiteCommand createThresholdsTable = new SQLiteCommand(@"
                     DROP TABLE tThresholds", conn))
                 {
-                    createThresholdsTable.ExecuteNonQuery();
+                    try { createThresholdsTable.ExecuteNonQuery(); }
+                    catch (SQLiteException) { } // no table yet: it is created below
                 }
 
                 using (SQLiteCommand createThresholdsTable = new SQLiteCommand(@"

@@ -64,11 +64,12 @@ namespace DosiTermService.Tests
         public T Dialog<T>(string type = null) where T : Form =>
             Wait(() => Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(f => f.IsHandleCreated && (type == null || f.GetType().Name == type)));
 
-        // Closes the next message box with the given answer
-        public void Answer(DialogResult result)
+        // Closes the next message box with the given answer and returns its text
+        public string Answer(DialogResult result)
         {
             Form box = Dialog<Form>("MessageBoxForm");
             Ui(box, () => box.DialogResult = result);
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         }
 
         public T Ui<T>(Form form, Func<T> f) => (T)form.Invoke(f);

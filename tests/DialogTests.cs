@@ -77,6 +77,11 @@ namespace DosiTermService.Tests
                 Assert.Equal(new[] { new[] { "1", "T1", "Task T1" }, new[] { "2", "T2", "Task T2" } }, app.Rows("lvThresholds"));
                 Assert.Equal(1.5, app.Scalar("select Hp10DoseAlarm from tThresholds where Id=2"));
                 Assert.Equal(0.25, app.Scalar("select Hp07RateWarning from tThresholds where Id=2"));
+
+                IAsyncResult loading = app.Window.BeginInvoke((Func<object>)(() => typeof(Settings).GetMethod("ImportFromJson", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Window, new object[] { "[{\"Code\":\"X\",\"Colour\":\"red\"}]", "tThresholds" })));
+                Assert.StartsWith("Error importing data into tThresholds", app.Answer(DialogResult.OK));
+                Assert.Equal(false, app.Window.EndInvoke(loading));
+                Assert.Equal(2L, app.Scalar("select count(*) from tThresholds"));
                 Assert.Equal(30, app.Scalar("select StayTime from tThresholds where Id=2"));
                 Assert.Equal(DBNull.Value, app.Scalar("select Hp10GDoseAlarm from tThresholds where Id=2"));
             }
@@ -140,7 +145,7 @@ namespace DosiTermService.Tests
         }
 
         [Fact]
-        public void Tasks_saved_as_JSON_load_back()
+        public void Tasks_saved_as_JSON_load_back_and_a_file_that_does_not_fit_changes_nothing()
         {
             using (var app = new App())
             {
@@ -152,6 +157,11 @@ namespace DosiTermService.Tests
                 app.Call("button3_Click");
                 Assert.Equal(new[] { "T1", "T2" }, app.Rows("lvThresholds").Select(r => r[1]));
                 Assert.Equal(0.25, app.Scalar("select Hp07RateWarning from tThresholds where Id=2"));
+
+                IAsyncResult loading = app.Window.BeginInvoke((Func<object>)(() => typeof(Settings).GetMethod("ImportFromJson", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Window, new object[] { "[{\"Code\":\"X\",\"Colour\":\"red\"}]", "tThresholds" })));
+                Assert.StartsWith("Error importing data into tThresholds", app.Answer(DialogResult.OK));
+                Assert.Equal(false, app.Window.EndInvoke(loading));
+                Assert.Equal(2L, app.Scalar("select count(*) from tThresholds"));
             }
         }
 

@@ -20,14 +20,22 @@ namespace DosiTermService.Tests
 
         static string Post(string body)
         {
-            using (var client = new HttpClient())
+            using (var client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) })
                 return client.PostAsync(Program.HttpListenerAddress, new StringContent(body, Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        // The listener answers only the addresses of the terminals in the Terminals panel
+        static App Start()
+        {
+            var app = new App();
+            app.Edit("bAddTerminal_Click", "Terminal", ("tbName", "Gate"), ("tbIPAddress", "127.0.0.1:9000"), ("tbLocation", "Hall"));
+            return app;
         }
 
         [Fact]
         public void Issue1_answers_the_wearer_from_the_panel_by_GET_and_by_POST()
         {
-            using (var app = new App())
+            using (var app = Start())
             {
                 app.Ui(() => { app.Get<TextBox>("tbResponsePersonName").Text = "Jane Roe"; app.Get<TextBox>("tbResponsePersonId1").Text = "P-7"; app.Get<ComboBox>("cbRC").Text = "denied"; });
                 var get = JObject.Parse(Get("?CMD=ISSUE1&Data=" + Uri.EscapeDataString("{\"IDCard\":\"C-1\"}")));
@@ -46,7 +54,7 @@ namespace DosiTermService.Tests
         [Fact]
         public void Issue2_and_DeIssue_answer_the_message_and_relay_time_of_their_group()
         {
-            using (var app = new App())
+            using (var app = Start())
             {
                 app.Ui(() => { app.Get<TextBox>("tbMessageIssue2").Text = "Go"; app.Get<NumericUpDown>("numericRelayAfterIssue").Value = 4; app.Get<TextBox>("tbMessageDeIssue").Text = "Bye"; app.Get<NumericUpDown>("numericRelayAfterDeIssue").Value = 6; });
                 var issue2 = JObject.Parse(Get("?CMD=ISSUE2&Data=%7B%7D"));
@@ -65,8 +73,10 @@ namespace DosiTermService.Tests
         {
             using (var app = new App())
             {
+                app.Edit("bAddTerminal_Click", "Terminal", ("tbName", "Gate"), ("tbIPAddress", "127.0.0.1"), ("tbLocation", "Hall"));
                 Assert.Equal("Missing CMD or Data", (string)JObject.Parse(Get("?CMD=ISSUE1"))["Err"]);
                 Assert.Equal("Missing CMD or Data", (string)JObject.Parse(Post("{\"Data\":\"{}\"}"))["Err"]);
+                Assert.Equal("Missing CMD or Data", (string)JObject.Parse(Post("not json"))["Err"]);
                 Assert.Contains("Invalid JSON in Data", Get("?CMD=ISSUE1&Data=not-json"));
                 Assert.Equal("Unknown CMD", (string)JObject.Parse(Get("?CMD=RETURN&Data=%7B%7D"))["Err"]);
                 using (var client = new HttpClient())

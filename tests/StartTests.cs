@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -12,7 +13,7 @@ namespace DosiTermService.Tests
     public class StartTests
     {
         [Fact]
-        public void Start_creates_the_database_lists_the_configuration_and_listens_until_Close()
+        public void Start_creates_the_database_lists_the_configuration_and_refuses_strangers_until_Close()
         {
             using (var app = new App())
             {
@@ -23,8 +24,8 @@ namespace DosiTermService.Tests
                 Assert.Equal(new[] { "13", "ConnectionTimeout", "10" }, config[2].Take(3));
 
                 Assert.StartsWith("http://127.0.0.1:", Program.HttpListenerAddress);
-                using (var client = new HttpClient())
-                    Assert.Contains("Missing CMD or Data", client.GetStringAsync(Program.HttpListenerAddress).Result);
+                using (var client = new HttpClient()) // no terminal is added yet, so this caller is refused
+                    Assert.Equal(HttpStatusCode.Forbidden, client.GetAsync(Program.HttpListenerAddress + "?CMD=ISSUE1&Data=%7B%7D").Result.StatusCode);
 
                 app.Call("button1_Click");
                 Assert.True(App.Wait(() => !Application.OpenForms.Cast<Form>().Any()));

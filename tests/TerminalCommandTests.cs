@@ -146,6 +146,23 @@ namespace DosiTermService.Tests
         }
 
         [Fact]
+        public void Get_config_and_get_tasks_from_an_offline_terminal_say_so_and_change_nothing()
+        {
+            using (var app = new App())
+            {
+                app.Edit("bAddTerminal_Click", "Terminal", ("tbName", "Off"), ("tbIPAddress", "127.0.0.1:" + App.FreePort()), ("tbLocation", "Lab"));
+                app.Select("lvTerminals", "1");
+                app.Edit("bThresholdsAdd_Click", "Thresholds", ("tbCode", "T1"), ("tbName", "Reactor"));
+                app.Call("bGConfig_Click");
+                Assert.StartsWith("HTTP Request Error", app.Answer(DialogResult.OK));
+                app.Call("bGTasks_Click");
+                Assert.StartsWith("Error importing data into tThresholds", app.Answer(DialogResult.OK));
+                Assert.Equal("T1", App.Wait(() => app.Rows("lvThresholds").SingleOrDefault())[1]);
+                Assert.All(app.Rows("lvConfig"), r => Assert.Equal("", r[3]));
+            }
+        }
+
+        [Fact]
         public void HDD_status_shows_the_drives_of_the_terminal()
         {
             using (var app = new App())
