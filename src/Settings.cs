@@ -85,8 +85,8 @@ namespace DosiTermService
                                 item.SubItems.Add(reader["IPAddress"].ToString());
                                 item.SubItems.Add(reader["Location"].ToString());
 
-                                int howMany = int.Parse(reader["TerminalId"].ToString());
-                                    item.SubItems.Add(state.ContainsKey(howMany) ? state[howMany] : "");
+                                int terminalId = int.Parse(reader["TerminalId"].ToString());
+                                    item.SubItems.Add(state.ContainsKey(terminalId) ? state[terminalId] : "");
                               
                                 lvTerminals.Items.Add(item);
                             }
@@ -119,8 +119,8 @@ namespace DosiTermService
                                 ListViewItem item = new ListViewItem(reader["RefID"].ToString());
                                 item.SubItems.Add(reader["Name"].ToString());
                                 item.SubItems.Add(reader["Value"].ToString());
-                                int howMany = int.Parse(reader["RefID"].ToString());
-                                item.SubItems.Add(state.ContainsKey(howMany) ? state[howMany] : "");
+                                int refId = int.Parse(reader["RefID"].ToString());
+                                item.SubItems.Add(state.ContainsKey(refId) ? state[refId] : "");
                                 lvConfig.Items.Add(item);
                             }
                         }
@@ -152,8 +152,6 @@ namespace DosiTermService
                                 ListViewItem item = new ListViewItem(reader["Id"].ToString());
                                 item.SubItems.Add(reader["Code"].ToString());
                                 item.SubItems.Add(reader["Name"].ToString());
-
-                                int howMany = int.Parse(reader["Id"].ToString());
 
                                 lvThresholds.Items.Add(item);
                             }
