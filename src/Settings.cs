@@ -1364,10 +1364,10 @@ namespace DosiTermService
                 conn.Open();
 
                 // Recreate the tThresholds table
-                using (SQLiteCommand createThresholdsTable = new SQLiteCommand(@"
+                using (SQLiteCommand dropThresholdsTable = new SQLiteCommand(@"
                     DROP TABLE tThresholds", conn))
                 {
-                    try { createThresholdsTable.ExecuteNonQuery(); }
+                    try { dropThresholdsTable.ExecuteNonQuery(); }
                     catch (SQLiteException) { } // no table yet: it is created below
                 }
 
