@@ -49,7 +49,7 @@ namespace DosiTermService
             this.tbData = new System.Windows.Forms.TextBox();
             this.bGetData = new System.Windows.Forms.Button();
             this.tpTasks = new System.Windows.Forms.TabPage();
-            this.button4 = new System.Windows.Forms.Button();
+            this.bTasksReset = new System.Windows.Forms.Button();
             this.bRefresh = new System.Windows.Forms.Button();
             this.bTasksLoad = new System.Windows.Forms.Button();
             this.bGTasks = new System.Windows.Forms.Button();
@@ -62,7 +62,7 @@ namespace DosiTermService
             this.bThresholdsAdd = new System.Windows.Forms.Button();
             this.bPTasks = new System.Windows.Forms.Button();
             this.tabConfig = new System.Windows.Forms.TabPage();
-            this.button1 = new System.Windows.Forms.Button();
+            this.bConfigReset = new System.Windows.Forms.Button();
             this.lvConfig = new System.Windows.Forms.ListView();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
@@ -76,7 +76,7 @@ namespace DosiTermService
             this.bClear3 = new System.Windows.Forms.Button();
             this.tbStatus = new System.Windows.Forms.TextBox();
             this.bPCParameters = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.bRemoveTerminal = new System.Windows.Forms.Button();
             this.lvTerminals = new System.Windows.Forms.ListView();
             this.cID = new System.Windows.Forms.ColumnHeader();
             this.cName = new System.Windows.Forms.ColumnHeader();
@@ -149,7 +149,7 @@ namespace DosiTermService
             this.bClose.TabIndex = 0;
             this.bClose.Text = "Close";
             this.bClose.UseVisualStyleBackColor = true;
-            this.bClose.Click += new System.EventHandler(this.button1_Click);
+            this.bClose.Click += new System.EventHandler(this.bClose_Click);
             // 
             // panel1
             // 
@@ -189,7 +189,7 @@ namespace DosiTermService
             this.pTerminal.Controls.Add(this.checkBoxPreview);
             this.pTerminal.Controls.Add(this.tbPreview);
             this.pTerminal.Controls.Add(this.tabControl1);
-            this.pTerminal.Controls.Add(this.button2);
+            this.pTerminal.Controls.Add(this.bRemoveTerminal);
             this.pTerminal.Controls.Add(this.lvTerminals);
             this.pTerminal.Controls.Add(this.bAddTerminal);
             this.pTerminal.Controls.Add(this.bUpdateStatus);
@@ -504,7 +504,7 @@ namespace DosiTermService
             // 
             // tpTasks
             // 
-            this.tpTasks.Controls.Add(this.button4);
+            this.tpTasks.Controls.Add(this.bTasksReset);
             this.tpTasks.Controls.Add(this.bRefresh);
             this.tpTasks.Controls.Add(this.bTasksLoad);
             this.tpTasks.Controls.Add(this.bGTasks);
@@ -521,15 +521,15 @@ namespace DosiTermService
             this.tpTasks.Text = "Tasks";
             this.tpTasks.UseVisualStyleBackColor = true;
             // 
-            // button4
+            // bTasksReset
             // 
-            this.button4.Location = new System.Drawing.Point(279, 248);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(77, 29);
-            this.button4.TabIndex = 32;
-            this.button4.Text = "Reset";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click_1);
+            this.bTasksReset.Location = new System.Drawing.Point(279, 248);
+            this.bTasksReset.Name = "bTasksReset";
+            this.bTasksReset.Size = new System.Drawing.Size(77, 29);
+            this.bTasksReset.TabIndex = 32;
+            this.bTasksReset.Text = "Reset";
+            this.bTasksReset.UseVisualStyleBackColor = true;
+            this.bTasksReset.Click += new System.EventHandler(this.bTasksReset_Click);
             // 
             // bRefresh
             // 
@@ -541,7 +541,7 @@ namespace DosiTermService
             this.bRefresh.Text = "Refresh";
             this.bRefresh.UseVisualStyleBackColor = true;
             this.bRefresh.Visible = false;
-            this.bRefresh.Click += new System.EventHandler(this.button3_Click);
+            this.bRefresh.Click += new System.EventHandler(this.bRefresh_Click);
             // 
             // bTasksLoad
             // 
@@ -636,7 +636,7 @@ namespace DosiTermService
             // 
             // tabConfig
             // 
-            this.tabConfig.Controls.Add(this.button1);
+            this.tabConfig.Controls.Add(this.bConfigReset);
             this.tabConfig.Controls.Add(this.lvConfig);
             this.tabConfig.Controls.Add(this.bGConfig);
             this.tabConfig.Controls.Add(this.bPostConfig);
@@ -650,15 +650,15 @@ namespace DosiTermService
             this.tabConfig.Text = "Configuration";
             this.tabConfig.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // bConfigReset
             // 
-            this.button1.Location = new System.Drawing.Point(453, 249);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(88, 28);
-            this.button1.TabIndex = 38;
-            this.button1.Text = "Reset";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.bConfigReset.Location = new System.Drawing.Point(453, 249);
+            this.bConfigReset.Name = "bConfigReset";
+            this.bConfigReset.Size = new System.Drawing.Size(88, 28);
+            this.bConfigReset.TabIndex = 38;
+            this.bConfigReset.Text = "Reset";
+            this.bConfigReset.UseVisualStyleBackColor = true;
+            this.bConfigReset.Click += new System.EventHandler(this.bConfigReset_Click);
             // 
             // lvConfig
             // 
@@ -737,7 +737,7 @@ namespace DosiTermService
             this.bConfigSave.TabIndex = 33;
             this.bConfigSave.Text = "Save";
             this.bConfigSave.UseVisualStyleBackColor = true;
-            this.bConfigSave.Click += new System.EventHandler(this.button9_Click);
+            this.bConfigSave.Click += new System.EventHandler(this.bConfigSave_Click);
             // 
             // tabStatus
             // 
@@ -781,15 +781,15 @@ namespace DosiTermService
             this.bPCParameters.UseVisualStyleBackColor = true;
             this.bPCParameters.Click += new System.EventHandler(this.bPCParameters_Click);
             // 
-            // button2
+            // bRemoveTerminal
             // 
-            this.button2.Location = new System.Drawing.Point(494, 91);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(74, 29);
-            this.button2.TabIndex = 4;
-            this.button2.Text = "Remove";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.bRemoveTerminal.Location = new System.Drawing.Point(494, 91);
+            this.bRemoveTerminal.Name = "bRemoveTerminal";
+            this.bRemoveTerminal.Size = new System.Drawing.Size(74, 29);
+            this.bRemoveTerminal.TabIndex = 4;
+            this.bRemoveTerminal.Text = "Remove";
+            this.bRemoveTerminal.UseVisualStyleBackColor = true;
+            this.bRemoveTerminal.Click += new System.EventHandler(this.bRemoveTerminal_Click);
             // 
             // lvTerminals
             // 
@@ -1285,7 +1285,7 @@ namespace DosiTermService
         private System.Windows.Forms.ColumnHeader cID;
         private System.Windows.Forms.ColumnHeader cName;
         private System.Windows.Forms.ColumnHeader cState;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button bRemoveTerminal;
         private System.Windows.Forms.Panel pRelay;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox tbIncommingData;
@@ -1336,7 +1336,7 @@ namespace DosiTermService
         private System.Windows.Forms.Button bThresholdsAdd;
         private System.Windows.Forms.Button bPTasks;
         private System.Windows.Forms.TabPage tabConfig;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button bConfigReset;
         private System.Windows.Forms.ListView lvConfig;
         private System.Windows.Forms.ColumnHeader columnHeader3;
         private System.Windows.Forms.ColumnHeader columnHeader4;
@@ -1377,7 +1377,7 @@ namespace DosiTermService
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.TextBox tbMessageIssue2;
         private System.Windows.Forms.TextBox tbMessageDeIssue;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button bTasksReset;
         private System.Windows.Forms.ColumnHeader columnHeader10;
         private System.Windows.Forms.ColumnHeader cLocation;
         private System.Windows.Forms.Label label13;

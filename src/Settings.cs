@@ -39,7 +39,7 @@ namespace DosiTermService
             this.Width = 900; 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void bClose_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -168,7 +168,7 @@ namespace DosiTermService
             lvThresholds.Refresh();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void bRemoveTerminal_Click(object sender, EventArgs e)
         {
           //REmove terminal
             if (lvTerminals.SelectedItems.Count == 0) return;
@@ -831,7 +831,7 @@ namespace DosiTermService
 
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void bConfigReset_Click(object sender, EventArgs e)
         {
 
             using (SQLiteConnection connectionDB = new SQLiteConnection(Program.connectionString))
@@ -1037,7 +1037,7 @@ namespace DosiTermService
             return null;
         }
 
-        private void button9_Click(object sender, EventArgs e)
+        private void bConfigSave_Click(object sender, EventArgs e)
         {
             SaveStringToFile(GetThresholdsAsJson("tConfiguration"));
         }
@@ -1316,7 +1316,7 @@ namespace DosiTermService
             lvCMD.Items.Add("Restart: " + answer);
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void bRefresh_Click(object sender, EventArgs e)
         {
             loadThresholds();
         }
@@ -1357,7 +1357,7 @@ namespace DosiTermService
             lvCMD.Items.Add("Shutdown: " + answer);
         }
 
-        private void button4_Click_1(object sender, EventArgs e)
+        private void bTasksReset_Click(object sender, EventArgs e)
         {
             using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + Program.dbFile + ";Version=3;"))
             {

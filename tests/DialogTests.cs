@@ -55,7 +55,7 @@ namespace DosiTermService.Tests
                 foreach (var answer in new[] { DialogResult.Cancel, DialogResult.OK })
                 {
                     app.Select("lvTerminals", "1");
-                    IAsyncResult removing = app.Begin(app.Window, "button2_Click");
+                    IAsyncResult removing = app.Begin(app.Window, "bRemoveTerminal_Click");
                     app.Answer(answer);
                     app.Window.EndInvoke(removing);
                     Assert.Equal(answer == DialogResult.OK ? 0L : 1L, app.Scalar("select count(*) from tTerminals"));
@@ -136,8 +136,8 @@ namespace DosiTermService.Tests
                 app.Window.EndInvoke(removing);
                 Assert.Equal("T2", app.Rows("lvThresholds").Single()[1]);
 
-                app.Call("button4_Click_1");
-                app.Call("button3_Click");
+                app.Call("bTasksReset_Click");
+                app.Call("bRefresh_Click");
                 Assert.Empty(app.Rows("lvThresholds"));
                 AddTask(app, "T3");
                 Assert.Equal("1", app.Rows("lvThresholds").Single()[0]);
@@ -152,9 +152,9 @@ namespace DosiTermService.Tests
                 AddTask(app, "T1");
                 AddTask(app, "T2");
                 string json = (string)Private(app, "GetThresholdsAsJson", "tThresholds");
-                app.Call("button4_Click_1");
+                app.Call("bTasksReset_Click");
                 Private(app, "ImportFromJson", json, "tThresholds");
-                app.Call("button3_Click");
+                app.Call("bRefresh_Click");
                 Assert.Equal(new[] { "T1", "T2" }, app.Rows("lvThresholds").Select(r => r[1]));
                 Assert.Equal(0.25, app.Scalar("select Hp07RateWarning from tThresholds where Id=2"));
 
@@ -196,7 +196,7 @@ namespace DosiTermService.Tests
             using (var app = new App())
             {
                 EditConfig(app, "11", d => app.Get<TextBox>(d, "tbValue").Text = "Gate 3");
-                app.Call("button1_Click_1");
+                app.Call("bConfigReset_Click");
                 Assert.Equal(15L, app.Scalar("select count(*) from tConfiguration"));
                 Assert.Equal("Test", app.Scalar("select Value from tConfiguration where RefID=11"));
             }
@@ -209,7 +209,7 @@ namespace DosiTermService.Tests
             {
                 EditConfig(app, "13", d => app.Get<NumericUpDown>(d, "nValue").Value = 42);
                 string json = (string)Private(app, "GetThresholdsAsJson", "tConfiguration");
-                app.Call("button1_Click_1");
+                app.Call("bConfigReset_Click");
                 Private(app, "ImportFromJson", json, "tConfiguration");
                 Private(app, "loadConfig");
                 Assert.Equal("42", app.Rows("lvConfig").Single(r => r[0] == "13")[2]);

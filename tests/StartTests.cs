@@ -27,7 +27,7 @@ namespace DosiTermService.Tests
                 using (var client = new HttpClient()) // no terminal is added yet, so this caller is refused
                     Assert.Equal(HttpStatusCode.Forbidden, client.GetAsync(Program.HttpListenerAddress + "?CMD=ISSUE1&Data=%7B%7D").Result.StatusCode);
 
-                app.Call("button1_Click");
+                app.Call("bClose_Click");
                 Assert.True(App.Wait(() => !Application.OpenForms.Cast<Form>().Any()));
                 var port = new Uri(Program.HttpListenerAddress).Port;
                 using (var c = new TcpClient())

@@ -116,8 +116,8 @@ namespace DosiTermService.Tests
                 app.Edit("bThresholdsAdd_Click", "Thresholds", ("tbCode", "T1"), ("tbName", "Reactor"), ("tbHp10DoseAlarm", "2.5"));
                 app.Call("bSendThresholds_Click");
                 App.Wait(() => File.Exists(Path.Combine(tables, "tThresholds.json")));
-                app.Call("button4_Click_1");
-                app.Call("button3_Click");
+                app.Call("bTasksReset_Click");
+                app.Call("bRefresh_Click");
                 Assert.Empty(app.Rows("lvThresholds"));
 
                 app.Call("bGTasks_Click");
