@@ -155,7 +155,7 @@ namespace DosiTermService
             // Blank lines and lines starting with '#' or ';' are dropped. A comment marker after
             // leading spaces is not recognised, so that line is kept. A missing ini file throws
             // here, before the database is touched.
-            IEnumerable<string> Settings = File.ReadAllLines(FileIni).ToList().Where(s => !s.StartsWith("#") && !s.StartsWith(";") && !Program.IsNullOrWhiteSpace(s)).ToList();
+            IEnumerable<string> Settings = File.ReadAllLines(FileIni).Where(s => !s.StartsWith("#") && !s.StartsWith(";") && !Program.IsNullOrWhiteSpace(s)).ToList();
             string HttpListenerPort = AssignSetting(Settings, "HttpListenerPort");
             Program.HttpListenerAddress = "http://" + GetLocalIPAddress() + ":" + HttpListenerPort + "/";
 

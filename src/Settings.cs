@@ -211,8 +211,7 @@ namespace DosiTermService
 
                     string jsonResponse = await response.Content.ReadAsStringAsync();
                     JObject parsedJson = JObject.Parse(jsonResponse);
-                    string Acc = parsedJson["Acc"]?.ToString();
-                    return Acc;
+                    return parsedJson["Acc"]?.ToString();
                 }
                 catch (HttpRequestException e)
                 {
@@ -233,8 +232,7 @@ namespace DosiTermService
                     var response = await client.PostAsync(url, content);
                     if (response.IsSuccessStatusCode)
                     {
-                        var responseContent = await response.Content.ReadAsStringAsync();
-                        return responseContent;
+                        return await response.Content.ReadAsStringAsync();
                     }
                     else
                     {
@@ -564,9 +562,6 @@ namespace DosiTermService
 
                         await response.OutputStream.WriteAsync(buffer, 0, buffer.Length);
                         response.OutputStream.Close();
-
-
-                        context = null;
                     }
                 }
             }
