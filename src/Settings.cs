@@ -254,7 +254,7 @@ namespace DosiTermService
         }
 
 
-        private static async Task<string> SendRequestAsync1(string IP, Dictionary<string, string> parameters)
+        private static async Task<string> SendHttpsRequestAsync(string IP, Dictionary<string, string> parameters)
         {
             string url = "https://" + IP + "/";
             string usr = "allowed_user";
