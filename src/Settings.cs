@@ -1354,7 +1354,7 @@ namespace DosiTermService
 
         private void bTasksReset_Click(object sender, EventArgs e)
         {
-            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + Program.dbFile + ";Version=3;"))
+            using (SQLiteConnection conn = new SQLiteConnection(Program.connectionString))
             {
                 conn.Open();
 
